@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class BulkDeleteTeamBookmarksRequest
+{
+    [JsonIgnore][DataMember(Order = 1)] public string TeamId { get; set; } = string.Empty;
+
+    [DataMember(Order = 2)] public string[] BookmarkTemplateIds { get; set; } = [];
+}

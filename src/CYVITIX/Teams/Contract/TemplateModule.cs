@@ -1,0 +1,7 @@
+using ServiceRegister;
+
+namespace CYVITIX.Teams.Contract;
+
+public class TemplateModule : IModule
+{
+}

@@ -1,0 +1,28 @@
+using System.Runtime.Serialization;
+using CYVITIX.Service.Base.Attributes;
+using CYVITIX.Service.Datastore.Postgres.Enums;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class ContactData
+{
+    [DataMember(Order = 1)] public string Id { get; set; } = string.Empty;
+    [DataMember(Order = 2)] public string? RemoteId { get; set; }
+    [DataMember(Order = 3)] public string FirstName { get; set; } = string.Empty;
+    [DataMember(Order = 4)] public string LastName { get; set; } = string.Empty;
+    [DataMember(Order = 5)] public string? Email { get; set; }
+    [DataMember(Order = 6)] public string? MobilePhone { get; set; }
+    [DataMember(Order = 7)] public string? Phone { get; set; }
+    [DataMember(Order = 8)] public string? Title { get; set; }
+    [DataMember(Order = 9)] public string? JobTitle { get; set; }
+    [DataMember(Order = 10)] public string OwnerUserId { get; set; } = string.Empty;
+    [DataMember(Order = 11), AttachSharedAccessToken] public string? PhotoUrl { get; set; }
+    [DataMember(Order = 12)] public ContactType ContactType { get; set; }
+
+    [DataMember(Order = 13)] public AccountSummaryData? Account { get; set; }
+
+    [DataMember(Order = 14)] public GdprSettingsData? GdprSettings { get; set; }
+
+    [DataMember(Order = 15)] public AddressInformationData? AddressInformation { get; set; }
+}

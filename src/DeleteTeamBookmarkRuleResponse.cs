@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+using CYVITIX.Service.Base.Models;
+using CYVITIX.Service.Base.Models.Responses;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class DeleteTeamBookmarkRuleResponse : GrpcResponse
+{
+    public DeleteTeamBookmarkRuleResponse()
+    {
+    }
+
+    public DeleteTeamBookmarkRuleResponse(GrpcError error) : this()
+    {
+        this.Error = error;
+    }
+
+
+    [JsonIgnore][DataMember(Order = 1)] public override GrpcError? Error { get; set; }
+}

@@ -1,0 +1,35 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+using CYVITIX.Service.Base.Models;
+using CYVITIX.Service.Base.Models.Responses;
+using CYVITIX.Teams.Contract.Models.Data;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class GetTeamBookmarkRulesResponse : GrpcPagedListResponse<BookmarkRuleData>
+{
+    public GetTeamBookmarkRulesResponse(BookmarkRuleData[] data, PaginationData pagination) : this()
+    {
+        this.Data = data;
+        this.Pagination = pagination;
+    }
+
+    public GetTeamBookmarkRulesResponse(GrpcError error) : this()
+    {
+        Error = error;
+    }
+
+    protected GetTeamBookmarkRulesResponse()
+    {
+        this.Data = [];
+        this.Pagination = new PaginationData();
+    }
+
+
+    [JsonIgnore][DataMember(Order = 1)] public override GrpcError? Error { get; set; }
+
+    [DataMember(Order = 2)] public override BookmarkRuleData[] Data { get; set; }
+
+    [DataMember(Order = 3)] public override PaginationData Pagination { get; set; }
+}

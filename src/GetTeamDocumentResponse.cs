@@ -1,0 +1,32 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+using CYVITIX.Service.Base.Models;
+using CYVITIX.Service.Base.Models.Responses;
+using CYVITIX.Teams.Contract.Models.Data;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class GetTeamDocumentResponse : GrpcDataResponse<TeamDocumentData>
+{
+    public GetTeamDocumentResponse(TeamDocumentData data)
+    {
+        Data = data;
+    }
+
+    public GetTeamDocumentResponse(GrpcError error)
+    {
+        Error = error;
+    }
+
+    public GetTeamDocumentResponse()
+    {
+    }
+
+    [JsonIgnore]
+    [DataMember(Order = 1)]
+    public override GrpcError Error { get; set; }
+
+    [DataMember(Order = 2)]
+    public override TeamDocumentData Data { get; set; }
+}

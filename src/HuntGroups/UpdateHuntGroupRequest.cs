@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+
+namespace CYVITIX.Teams.Contract.Models.HuntGroups;
+
+[DataContract]
+public class UpdateHuntGroupRequest
+{
+    [DataMember(Order = 1)]
+    [JsonIgnore]
+    public string TeamId { get; set; } = string.Empty;
+    [DataMember(Order = 2)]
+    [JsonIgnore]
+    public string HuntGroupId { get; set; } = string.Empty;
+    [DataMember(Order = 3)]
+    public string Name { get; set; } = string.Empty;
+    [DataMember(Order = 4)]
+    public string Route { get; set; } = string.Empty;
+    [DataMember(Order = 5)]
+    public string Colour { get; set; } = string.Empty;
+    [DataMember(Order = 6)]
+    public string[] UserIds { get; set; } = [];
+}

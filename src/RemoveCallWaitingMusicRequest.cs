@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class RemoveCallWaitingMusicRequest
+{
+    [DataMember(Order = 1)] public string TeamId { get; set; } = string.Empty;
+}

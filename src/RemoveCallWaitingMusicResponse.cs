@@ -1,0 +1,29 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+using CYVITIX.Service.Base.Models;
+using CYVITIX.Service.Base.Models.Responses;
+using CYVITIX.Teams.Contract.Models.Data;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class RemoveCallWaitingMusicResponse : GrpcResponse
+{
+    public RemoveCallWaitingMusicResponse(TeamBasicData team) : this()
+    {
+        Team = team;
+    }
+
+    public RemoveCallWaitingMusicResponse(GrpcError error): this()
+    {
+        Error = error;
+    }
+
+    protected RemoveCallWaitingMusicResponse()
+    {
+    }
+
+    [JsonIgnore][DataMember(Order = 1)] public override GrpcError? Error { get; set; }
+
+    [DataMember(Order = 2)] public TeamBasicData? Team { get; set; }
+}

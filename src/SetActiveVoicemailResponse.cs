@@ -1,0 +1,32 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+using CYVITIX.Service.Base.Models;
+using CYVITIX.Service.Base.Models.Responses;
+using CYVITIX.Teams.Contract.Models.Data;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class SetActiveVoicemailResponse : GrpcResponse
+{
+
+    public SetActiveVoicemailResponse(TeamBasicData team)
+    {
+        Team = team;
+    }
+
+    public SetActiveVoicemailResponse(GrpcError error)
+    {
+        Error = error;
+    }
+
+    protected SetActiveVoicemailResponse(){ }
+
+    [JsonIgnore]
+    [DataMember(Order = 1)]
+    public override GrpcError? Error { get; set; }
+
+    [DataMember(Order = 2)]
+    public TeamBasicData? Team { get; set; }
+
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+
+namespace CYVITIX.Teams.Contract.Models;
+
+[DataContract]
+public class UpdateVoicemailSettingsRequest
+{
+    [DataMember(Order = 1)]
+    [JsonIgnore]
+    public string TeamId { get; set; } = string.Empty;
+    [DataMember(Order = 2)]
+    public bool EnableVoicemail { get; set; } = false;
+}
