@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Configuration;
-using CYVITIX.Service.Base.Contracts;
 using CYVITIX.Service.Base.Services;
 using CYVITIX.Service.Base.Services.Discovery;
 using CYVITIX.Service.Base.Models;
