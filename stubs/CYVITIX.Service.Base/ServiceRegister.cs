@@ -9,9 +9,12 @@ public interface IModule
 }
 
 [AttributeUsage(AttributeTargets.Class)]
-public class SingletonServiceAttribute(bool registerSelf) : Attribute
+public class SingletonServiceAttribute : Attribute
 {
-    public bool RegisterSelf { get; } = registerSelf;
+    // What the flag means in the real library isn't known here; the registration below doesn't depend on it.
+    public SingletonServiceAttribute(bool flag)
+    {
+    }
 }
 
 public static class ModuleRegistration
@@ -20,14 +23,11 @@ public static class ModuleRegistration
     {
         foreach (var type in typeof(TModule).Assembly.GetTypes())
         {
-            var attribute = type.GetCustomAttribute<SingletonServiceAttribute>();
-            if (attribute == null || type.IsAbstract)
+            if (type.IsAbstract || !type.IsDefined(typeof(SingletonServiceAttribute)))
                 continue;
 
             foreach (var contract in type.GetInterfaces())
                 services.AddSingleton(contract, type);
-            if (attribute.RegisterSelf)
-                services.AddSingleton(type);
         }
 
         return services;

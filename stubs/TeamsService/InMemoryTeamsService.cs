@@ -72,7 +72,7 @@ public class InMemoryTeamsService : ITeamsService
     {
         lock (_lock)
         {
-            var team = _teams.FirstOrDefault(team => team.Id == request.TeamId);
+            var team = FindTeam(request.TeamId);
             if (team == null)
                 return Task.FromResult(new GetTeamV2Response(NotFound("Team", request.TeamId)));
 
@@ -87,7 +87,7 @@ public class InMemoryTeamsService : ITeamsService
     {
         lock (_lock)
         {
-            var team = _teams.FirstOrDefault(team => team.Id == command.TeamId);
+            var team = FindTeam(command.TeamId);
             if (team == null)
                 return Task.FromResult(new UpdateCallPreferencesResponse(NotFound("Team", command.TeamId)));
 
@@ -114,7 +114,7 @@ public class InMemoryTeamsService : ITeamsService
     {
         lock (_lock)
         {
-            if (_teams.All(team => team.Id != request.TeamId))
+            if (FindTeam(request.TeamId) == null)
                 return Task.FromResult(new AddScriptResponse(NotFound("Team", request.TeamId)));
 
             var script = new ScriptData
@@ -181,6 +181,8 @@ public class InMemoryTeamsService : ITeamsService
             return Task.FromResult(new UpdateScriptResponse(script));
         }
     }
+
+    private TeamData? FindTeam(string teamId) => _teams.FirstOrDefault(team => team.Id == teamId);
 
     private static string Caller(CallContext context) =>
         context.RequestHeaders?.GetValue(IRequestData.UserIdHeader) ?? string.Empty;
