@@ -33,12 +33,12 @@ public class ListTeamDocumentsResponse : GrpcPagedListResponse<TeamDocumentData>
     }
 
     [DataMember(Order = 1)]
-    [JsonIgnore]
     public override PaginationData Pagination { get; set; }
 
     [DataMember(Order = 2)]
     public override TeamDocumentData[] Data { get; set; }
 
     [DataMember(Order = 3)]
+    [JsonIgnore]
     public override GrpcError Error { get; set; }
 }

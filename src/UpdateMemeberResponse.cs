@@ -41,5 +41,6 @@ public class UpdateMemeberResponse : GrpcResponse
     [DataMember(Order = 2)]
     public MemberData Member { get; set; }
 
+    [DataMember(Order = 3)]
     public TeamBasicData TeamBasicMember { get; set; }
 }

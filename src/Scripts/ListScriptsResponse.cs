@@ -30,13 +30,13 @@ public class ListScriptsResponse : GrpcPagedListResponse<ScriptData>
         Pagination = new PaginationData();
     }
 
-    [JsonIgnore]
     [DataMember(Order = 1)]
     public override PaginationData Pagination { get; set; }
 
     [DataMember(Order = 2)]
     public override ScriptData[]? Data { get; set; }
 
+    [JsonIgnore]
     [DataMember(Order = 3)]
     public override GrpcError? Error { get; set; }
 }

@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Microsoft.AspNetCore.Http;
 using ProtoBuf;
+using CYVITIX.Teams.Contract.Models;
 using CYVITIX.Teams.Contract.Models.Data;
 
 namespace CYVITIX.Teams.Contract.Tests;
@@ -28,6 +29,16 @@ public class ContractTests
 
             Assert.Equal(type.Name + Describe(message), type.Name + Describe(received));
         }
+    }
+
+    [Fact]
+    public void UpdateMemberResponse_CarriesTheTeamItWasBuiltWith()
+    {
+        using var stream = new MemoryStream();
+        Serializer.Serialize(stream, new UpdateMemeberResponse(new TeamBasicData { Id = "t1", Name = "Sales" }));
+        stream.Position = 0;
+
+        Assert.Equal("Sales", Serializer.Deserialize<UpdateMemeberResponse>(stream).TeamBasicMember?.Name);
     }
 
     [Fact]

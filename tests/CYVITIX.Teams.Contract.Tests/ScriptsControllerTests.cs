@@ -20,8 +20,10 @@ public class ScriptsControllerTests(GatewayFixture gateway)
         var id = (string)added["data"]!["id"]!;
         Assert.Equal("u2", (string)added["data"]!["createdBy"]!);
 
-        var listed = (await client.GetFromJsonAsync<JsonNode>("api/v1/scripts/t2/team"))!["data"]!.AsArray();
-        Assert.Equal(["Closing", "Greeting"], listed.Select(script => (string)script!["name"]!));
+        var list = (await client.GetFromJsonAsync<JsonNode>("api/v1/scripts/t2/team"))!.AsObject();
+        Assert.Equal(["Closing", "Greeting"], list["data"]!.AsArray().Select(script => (string)script!["name"]!));
+        Assert.Equal(2, (int)list["pagination"]!["totalCount"]!);
+        Assert.False(list.ContainsKey("error"));
 
         var read = (await client.GetFromJsonAsync<JsonNode>($"api/v1/scripts/{id}"))!["data"]!;
         Assert.Equal("Hello.", (string)read["scriptBody"]!);

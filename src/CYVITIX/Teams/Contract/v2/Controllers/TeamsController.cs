@@ -189,9 +189,9 @@ public class TeamsController : CYVITIX.Service.Base.Controllers.ApiController
         {
             return FormatResponse(new UpdateCallPreferencesResponse(new GrpcError
             {
-                Title = "FileUpload Exception",
+                Title = "Service Error",
                 Details = ex.Message,
-                ErrorCode = ErrorCodes.InvalidInput
+                ErrorCode = ErrorCodes.InternalServerError
             }), nameof(UpdateCallPreferencesAsync));
         }
     }
