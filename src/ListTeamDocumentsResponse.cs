@@ -1,14 +1,10 @@
 using System.Runtime.Serialization;
+using Newtonsoft.Json;
 using CYVITIX.Service.Base.Models;
 using CYVITIX.Service.Base.Models.Responses;
 using CYVITIX.Teams.Contract.Models.Data;
 
 namespace CYVITIX.Teams.Contract.Models;
-
-using Newtonsoft.Json;
-using CYVITIX.Service.Base.Models;
-using CYVITIX.Service.Base.Models.Responses;
-using CYVITIX.Teams.Contract.Models.Data;
 
 [DataContract]
 public class ListTeamDocumentsResponse : GrpcPagedListResponse<TeamDocumentData>
