@@ -48,14 +48,14 @@ public class ScriptsController : CYVITIX.Service.Base.Controllers.ApiController
     [ProducesResponseType(StatusCodes.Status401Unauthorized)]
     public async Task<IActionResult> ListScriptsAsync([FromRoute] string teamId, [FromQuery] GrpcPagedRequest pagination, CancellationToken cancellationToken = default)
     {
-        var subscriptionsService = await _teamsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
-        if (subscriptionsService == null)
+        var scriptsService = await _teamsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+        if (scriptsService == null)
         {
             return FormatResponse(new ServiceNotAvaliableResponse("scriptsService"), nameof(ListScriptsAsync));
         }
         var context = ConfigureCallContext(_requestData, cancellationToken);
         var apiRequest = new ListScriptsRequest(teamId, pagination);
-        var response = await subscriptionsService.ListScriptsAsync(apiRequest, context).ConfigureAwait(false);
+        var response = await scriptsService.ListScriptsAsync(apiRequest, context).ConfigureAwait(false);
 
         return response.Error == null ? FormatResponse(response, nameof(ListScriptsAsync)) : FormatResponse(response.Error);
     }
@@ -66,13 +66,13 @@ public class ScriptsController : CYVITIX.Service.Base.Controllers.ApiController
     [ProducesResponseType(StatusCodes.Status401Unauthorized)]
     public async Task<IActionResult> GetScriptAsync([FromRoute] GetScriptRequest request, CancellationToken cancellationToken = default)
     {
-        var subscriptionsService = await _teamsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
-        if (subscriptionsService == null)
+        var scriptsService = await _teamsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+        if (scriptsService == null)
         {
             return FormatResponse(new ServiceNotAvaliableResponse("scriptsService"), nameof(GetScriptAsync));
         }
         var context = ConfigureCallContext(_requestData, cancellationToken);
-        var response = await subscriptionsService.GetScriptAsync(request, context).ConfigureAwait(false);
+        var response = await scriptsService.GetScriptAsync(request, context).ConfigureAwait(false);
 
         return response.Error == null ? FormatResponse(response, nameof(GetScriptAsync)) : FormatResponse(response.Error);
     }
