@@ -14,7 +14,7 @@ using Models = CYVITIX.Teams.Contract.Models;
 namespace CYVITIX.Teams.Contract.Controllers;
 
 [Authorize]
-public class ScriptsController : CYVITIX.Service.Base.Controllers.ApiController
+public class ScriptsController : ApiController
 {
     private readonly IDiscoverableService<ITeamsService> _teamsServiceDiscovery;
     private readonly IRequestData _requestData;

@@ -18,7 +18,7 @@ namespace CYVITIX.Teams.Contract.v2.Controllers;
 
 [Authorize]
 [ApiVersion("2.0")]
-public class TeamsController : CYVITIX.Service.Base.Controllers.ApiController
+public class TeamsController : ApiController
 {
     private readonly IDiscoverableService<ITeamsService> _teamsServiceDiscovery;
     private readonly IRequestData _requestData;
